@@ -916,6 +916,7 @@ internal static class AppText
     /// </summary>
     private static readonly IReadOnlyDictionary<string, string> Exact = new Dictionary<string, string>(StringComparer.Ordinal)
     {
+        [Cp34EepromCompletedPolish] = Cp34EepromCompletedEnglish,
         [StringTable.StringAt505()] = StringTable.StringAt506(),
         [StringTable.StringAt507()] = StringTable.StringAt508(),
         [StringTable.StringAt509()] = StringTable.StringAt510(),

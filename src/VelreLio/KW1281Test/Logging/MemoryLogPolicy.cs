@@ -28,7 +28,7 @@ internal static class MemoryLogPolicy
             || command.Equals("9E", StringComparison.OrdinalIgnoreCase)
             || ((command.StartsWith("23 ", StringComparison.OrdinalIgnoreCase) || command.StartsWith("35 ", StringComparison.OrdinalIgnoreCase)
                 || command.StartsWith("36 ", StringComparison.OrdinalIgnoreCase) || command.StartsWith("3D ", StringComparison.OrdinalIgnoreCase))
-                && Regex.IsMatch(command, @"^(2[357]|36|3D)\s+[0-9A-F]{2}[0-9A-F]{2}[0-9A-F]{2}\s+\d+\s*$", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant)))
+                && Regex.IsMatch(command, @"^(23|35|36|3D)\s+[0-9A-F]{2}[0-9A-F]{2}[0-9A-F]{2}\s+\d+\s*$", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant)))
             return true;
         // This matches a two-byte form from "00 76" through "02 7F", with optional surrounding
         // whitespace.

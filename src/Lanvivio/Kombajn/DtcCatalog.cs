@@ -16,18 +16,18 @@ internal static class DtcCatalog
         var rows = new List<DtcDisplayRow>();
         // Matches lines of the form "dtc=0x…; pending=NN-x". The status value must be 1 to 3
         // decimal digits, a hyphen and hex digits, and it is later passed to DescribeStatus.
-        foreach (Match match in Regex.Matches(output, @"(?im)^\s*dtc\s*=\s*(0x[0-9a-f]+)\s*;\s*(pending|confirmed|failed|last)\s*=\s*([0-9]{1,3}-[0-9a-f]+)\b"))
+        foreach (Match match in Regex.Matches(output, @"(?im)^\s*dtc\s*=\s*(?<id>0x[0-9a-f]+)\s*;\s*(?<kind>pending|confirmed|failed|last)\s*=\s*(?<status>[0-9]{1,3}-[0-9a-f]+)\b"))
         {
             var id = match.Groups["id"].Value;
             var kind = match.Groups["kind"].Value;
             catalog.TryGetValue(id, out var item);
             // A code missing from the catalog still gets a row, with an empty title and a
             // placeholder description.
-            rows.Add(new DtcDisplayRow(id, item.Title ?? string.Empty, kind, item.Description ?? (polish ? "(brak w katalogu)" : "(not in catalog)"), DescribeStatus(kind, polish)));
+            rows.Add(new DtcDisplayRow(id, item.Title ?? string.Empty, kind, item.Description ?? (polish ? "(brak w katalogu)" : "(not in catalog)"), DescribeStatus(match.Groups["status"].Value, polish)));
         }
         // A second pass handles lines that carry UDS flag names instead of a status value. These
         // rows show the flag name upper-cased instead of a decoded J1939 status.
-        foreach (Match match in Regex.Matches(output, @"(?im)^\s*dtc\s*=\s*(0x[0-9a-f]+)\s*;\s*\b(TestFailed|TestFailedSinceLastClear|PendingDTC|ConfirmedDTC)\b"))
+        foreach (Match match in Regex.Matches(output, @"(?im)^\s*dtc\s*=\s*(?<id>0x[0-9a-f]+)\s*;\s*\b(?<kind>TestFailed|TestFailedSinceLastClear|PendingDTC|ConfirmedDTC)\b"))
         {
             var id = match.Groups["id"].Value;
             var flag = match.Groups["kind"].Value.ToUpperInvariant();

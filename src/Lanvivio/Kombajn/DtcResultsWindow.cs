@@ -32,11 +32,11 @@ internal sealed class DtcResultsWindow : Window
         // notification is needed on the rows.
         var grid = new DataGrid { ItemsSource = rows, AutoGenerateColumns = false, IsReadOnly = true, CanUserAddRows = false, CanUserDeleteRows = false, HeadersVisibility = DataGridHeadersVisibility.Column, GridLinesVisibility = DataGridGridLinesVisibility.Horizontal, BorderThickness = new Thickness(1), MinRowHeight = 38, AlternationCount = 2 };
         grid.SetResourceReference(BackgroundProperty, "ControlPanelBrush"); grid.SetResourceReference(ForegroundProperty, "TextBrush"); grid.SetResourceReference(DataGrid.RowBackgroundProperty, "ControlRowBrush"); grid.SetResourceReference(DataGrid.AlternatingRowBackgroundProperty, "ControlPanelBrush"); grid.SetResourceReference(DataGrid.HorizontalGridLinesBrushProperty, "ControlBorderBrush"); grid.SetResourceReference(BorderBrushProperty, "ControlBorderBrush");
-        // The Impact column uses the property name as its header in both languages.
-        grid.Columns.Add(Column(polish ? "Kod DTC" : "DTC", nameof(DtcDisplayRow.Id), 90)); grid.Columns.Add(Column(polish ? "Stan" : "State", nameof(DtcDisplayRow.Kind), 90)); grid.Columns.Add(Column(nameof(DtcDisplayRow.Impact), nameof(DtcDisplayRow.Impact), 90));
+        // The ObdCode column uses the property name as its header in both languages.
+        grid.Columns.Add(Column(polish ? "Kod DTC" : "DTC", nameof(DtcDisplayRow.Code), 90)); grid.Columns.Add(Column(polish ? "Stan" : "State", nameof(DtcDisplayRow.Status), 90)); grid.Columns.Add(Column(nameof(DtcDisplayRow.ObdCode), nameof(DtcDisplayRow.ObdCode), 90));
         var wrap = new Style(typeof(TextBlock)); wrap.Setters.Add(new Setter(TextBlock.TextWrappingProperty, TextWrapping.Wrap)); wrap.Setters.Add(new Setter(FrameworkElement.MarginProperty, new Thickness(5)));
         grid.Columns.Add(new DataGridTextColumn { Header = polish ? "Opis" : "Description", Binding = new System.Windows.Data.Binding(nameof(DtcDisplayRow.Description)), ElementStyle = wrap, Width = new DataGridLength(1, DataGridLengthUnitType.Star) });
-        grid.Columns.Add(new DataGridTextColumn { Header = polish ? "Status" : "Status", Binding = new System.Windows.Data.Binding(nameof(DtcDisplayRow.Status)), ElementStyle = wrap, Width = new DataGridLength(1, DataGridLengthUnitType.Star) });
+        grid.Columns.Add(new DataGridTextColumn { Header = polish ? "Status" : "Status", Binding = new System.Windows.Data.Binding(nameof(DtcDisplayRow.StatusDescription)), ElementStyle = wrap, Width = new DataGridLength(1, DataGridLengthUnitType.Star) });
         clear.Click += async (_, _) =>
         {
             // Clearing wipes stored codes on the controller, so the user must confirm first.

@@ -39,4 +39,10 @@ namespace LANVIVIO.Kombajn.Services
         public static int CompareVersions(string first, string second) => ParseVersion(first).CompareTo(ParseVersion(second));
         public static bool IsNewerThanInstalled(string serverVersion) => CompareVersions(serverVersion, VersionText) > 0;
     }
+
+    /// <summary>Where the signature of the running release is fetched when it is missing.</summary>
+    public static class ReleaseProvenance
+    {
+        public const string RecoverySignatureUrl = AppRelease.DownloadSignatureUrl;
+    }
 }

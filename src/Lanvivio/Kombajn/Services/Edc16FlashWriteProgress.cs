@@ -29,7 +29,7 @@ internal sealed class Edc16FlashWriteProgress
 
     private readonly StringBuilder _line = new();
 
-    private static readonly Regex BlockLine = new(@"ZdkBase\.EChipComm?0\s+Komunikuji s blokem\s+[0-9A-F#]+\.(?<blk>[0-9]+)\s+\.\.\.\s+(?<what>[^\s]+)",
+    private static readonly Regex BlockLine = new(@"ZdkBase\.EChipComm?(?<stage>[0-9]+)\s+Komunikuji s blokem\s+[0-9A-F#]+\.(?<blk>[0-9]+)\s+\.\.\.\s+(?<what>[^\s]+)",
         RegexOptions.Compiled | RegexOptions.CultureInvariant);
     private static readonly Regex WriteLine = new(@"ZdkBase\.EChipComm?0\s+Blok\.(?<blk>[0-9]+)\s+\-\s+zapsáno\s+(?<pct>[0-9]{1,3}(?:[.,][0-9]+)?)\s*\%",
         RegexOptions.Compiled | RegexOptions.CultureInvariant);

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Text.Json;
 using Lanvivio.Kombajn;
@@ -431,7 +432,7 @@ internal static partial class PortService
 
         description = System.Text.RegularExpressions.Regex.Replace(
             description,
-            new string(' ', 2) + System.Text.RegularExpressions.Regex.Escape(port) + new string(')', 1),
+            @"\s*\(" + System.Text.RegularExpressions.Regex.Escape(port) + @"\)",
             string.Empty,
             System.Text.RegularExpressions.RegexOptions.IgnoreCase).Trim();
 

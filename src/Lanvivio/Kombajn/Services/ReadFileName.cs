@@ -47,8 +47,8 @@ internal static class ReadFileName
         if (Regex.IsMatch(name, @"^(?:CON|PRN|AUX|NUL|COM[0-9]|LPT[0-9])(?:\.|$)", RegexOptions.IgnoreCase))
             name = "_" + name;
 
-        // The bracket opened here is never closed, so "X" with EEPROM becomes "X [EEPROM.bin".
-        var suffix = memoryType is null ? string.Empty : " [" + memoryType;
+        // For example, "X" with EEPROM becomes "X [EEPROM].bin".
+        var suffix = memoryType is null ? string.Empty : " [" + memoryType + "]";
         return name + suffix + ".bin";
     }
 }

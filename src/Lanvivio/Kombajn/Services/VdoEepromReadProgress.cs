@@ -15,27 +15,27 @@ internal sealed class VdoEepromReadProgress
     private readonly int _startAddress;
 
     private static readonly Regex MemoryRequest = new(
-        @"\bT\s+3F00\s+([0-9A-Fa-f]{4})\s*\n\s*04\s*\n\s*02\s+C8\s+82\s+([0-9A-Fa-f]{4})\s*\n\s*([0-9A-Fa-f]{2})\s*\n\s*82\s+C8\s+82\s*\n\s*06\s*\n\s*81",
+        @"\bT\s+3F00\s+([0-9A-Fa-f]{4})\s+04\s+02\s+C8\s+82\s+([0-9A-Fa-f]{4})\s+([0-9A-Fa-f]{2})\s+82\s+C8\s+82\s+06\s+81",
         RegexOptions.IgnoreCase);
 
     private static readonly Regex WriteRequest = new(
-        @"\bT\s+3F00\s+([0-9A-Fa-f]{4})\s*\n\s*04\s*\n\s*02\s+C8\s+83\s+([0-9A-Fa-f]{2}(?>\s+[0-9A-Fa-f]{2})+)\s*\n\s*82\s+C8\s+82\s*\n\s*06\s*\n\s*81",
+        @"\bT\s+3F00\s+([0-9A-Fa-f]{4})\s+04\s+02\s+C8\s+83\s+([0-9A-Fa-f]{2}(?>\s+[0-9A-Fa-f]{2})+)\s+82\s+C8\s+82\s+06\s+81",
         RegexOptions.IgnoreCase);
 
     private static readonly Regex WriteResponse = new(
-        @"\bT\s+3E00\b.*?(?:^|\n)\s*07\s*\n\s*02\s+C8\s+90\s+([0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2})\s*\n\s*90\s+C8\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s*\n\s*05\s*\n\s*81",
+        @"\bT\s+3E00\b.*?\s07\s+02\s+C8\s+90\s+([0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2})\s+90\s+C8\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s+05\s+81",
         RegexOptions.IgnoreCase);
 
     private static readonly Regex Request = new(
-        @"\bT\s+3F00\s+([0-9A-Fa-f]{4})\s*\n\s*04\s*\n\s*02\s+C8\s+80\s+([0-9A-Fa-f]{4})\s*\n\s*82\s+C8\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s*\n\s*06\s*\n\s*81",
+        @"\bT\s+3F00\s+([0-9A-Fa-f]{4})\s+04\s+02\s+C8\s+80\s+([0-9A-Fa-f]{4})\s+82\s+C8\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s+06\s+81",
         RegexOptions.IgnoreCase);
 
     private static readonly Regex Response = new(
-        @"\bT\s+3E00\b.*?(?:^|\n)\s*07\s*\n\s*02\s+C8\s+90\s+([0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2})\s*\n\s*90\s+C8\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s*\n\s*05\s*\n\s*81",
+        @"\bT\s+3E00\b.*?\s07\s+02\s+C8\s+90\s+([0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2})\s+90\s+C8\s+[0-9A-Fa-f]{2}\s+[0-9A-Fa-f]{2}\s+05\s+81",
         RegexOptions.IgnoreCase);
 
     private static readonly Regex Confirmed = new(
-        @"^T 3[2-5]00 3[2-5]00 \[VDOEEP\]: slot=16 characters=(\d+) (Request|Response)$",
+        @"^T 3[2-5]00 3[2-5]00 \[VDOEEP\]: (Read|Write) slot=(\d+) characters=(\d+) (?:Request|Response)$",
         RegexOptions.CultureInvariant);
 
     private readonly System.Text.StringBuilder _line = new();

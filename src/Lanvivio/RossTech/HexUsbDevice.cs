@@ -1,4 +1,4 @@
 namespace Lanvivio.RossTech;
 
-/// <summary>A HEX interface found on USB; bit 1 of Flags marks the left one.</summary>
+/// <summary>A HEX interface found on USB; flag 0x1 marks the left one.</summary>
 internal sealed record HexUsbDevice(string Serial, uint Flags);

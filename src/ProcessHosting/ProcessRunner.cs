@@ -25,7 +25,7 @@ namespace ProcessHosting
         private int running;
         private CancellationTokenSource? resolveCts;
 
-        public bool IsRunning => Volatile.Read(ref this.running) != 0;
+        public bool IsRunning() => Volatile.Read(ref this.running) != 0;
 
         public event Action<string>? OutputReceived;
 

@@ -375,7 +375,7 @@ public partial class MainWindow : Window
     private void Cancel_Click(object sender, RoutedEventArgs e)
     {
         _moduleCancelled = true;
-        _runner.Cancel();
+        _runner.Stop();
         _operationCancellation?.Cancel();
     }
 

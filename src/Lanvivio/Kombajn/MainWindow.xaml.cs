@@ -106,7 +106,7 @@ namespace LANVIVIO.Kombajn
             _runner.OutputReceived += Runner_OutputReceived;
             // The event arrives off the UI thread. It is dropped if the user has since picked a
             // different or non-HEX port, so a stale report never relabels the current selection.
-            _runner.HexFtdiIdentified += (engine, port) => Dispatcher.InvokeAsync(() =>
+            _runner.ToolResolved += (engine, port) => Dispatcher.InvokeAsync(() =>
             {
                 if (PortCombo.SelectedItem is not SerialPortInfo selected || !selected.IsHex ||
                     !selected.PortName.Equals(port, StringComparison.OrdinalIgnoreCase))
@@ -121,7 +121,7 @@ namespace LANVIVIO.Kombajn
             });
             // Each transfer stops and restarts its 70 ms timer, so an LED stays lit while traffic
             // keeps coming. It goes dark 70 ms after the last access in that direction.
-            _runner.TransportAccessOccurred += (tx, rx) => Dispatcher.InvokeAsync(() =>
+            _runner.ConnectionStateChanged += (tx, rx) => Dispatcher.InvokeAsync(() =>
             {
                 // Stan spoczynku pozostaje wygaszony — kontrolki nie mogą świecić bez ruchu.
                 if (!_runner.IsRunning())

@@ -32,7 +32,7 @@ public partial class App : WApp
         // A theme that fails to load leaves the default look and does not block startup.
         try { ThemeService.LoadAndApply(); } catch { }
         AppLanguage.UseEnglish(PcLanguagePreferences.LoadEnglish());
-        UiLanguage.Initialize(new());
+        UiLanguage.Initialize(new Dictionary<string, string>());
         if (e.Args.FirstOrDefault() == StringTable.aJf())
         {
             ShutdownMode = ShutdownMode.OnExplicitShutdown;

@@ -542,7 +542,7 @@ public partial class MainWindow
                 return;
             }
 
-            if (await RunEngineAsync(yb(), [aKu(), b(), Vm(), App.Text.StringTable.e(), open.FileName, save.FileName, controlArgument], polish ? aKv() : aKV(), false))
+            if (await RunEngineAsync(yb(), [aKu(), b(), Vm(), global::App.Text.StringTable.e(), open.FileName, save.FileName, controlArgument], polish ? aKv() : aKV(), false))
             {
                 LocalizedMessageBox.Show(
                     this,

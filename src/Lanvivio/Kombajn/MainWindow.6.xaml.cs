@@ -297,7 +297,7 @@ public partial class MainWindow : Window
         OperationText.Text = (_measurementLogPaused ? S.MeasureReadyStatus() : S.MeasureStatus()) + S.ColonSpace() + elapsed;
     }
 
-    private void SetMeasurementControls(bool running, bool paused)
+    private void SetMeasurementControls(bool running = false, bool paused = false)
     {
         MeasurementStartButton.IsEnabled = !running;
         MeasurementStartButton.Content = paused ? S.StringAt848() : S.StringAt505();

@@ -1326,7 +1326,7 @@ public static class Edc15MultimapPatcher
         return false;
     }
 
-    private static bool PathsEqual(string first, string second) =>
+    internal static bool PathsEqual(string first, string second) =>
         string.Equals(Path.GetFullPath(first), Path.GetFullPath(second), StringComparison.OrdinalIgnoreCase);
 
     /// <summary>

@@ -1,0 +1,302 @@
+using System.IO;
+using System.Text;
+using System.Windows;
+using System.Windows.Threading;
+using App.Text;
+using LANVIVIO.Kombajn.Services;
+using LANVIVIO.Kombajn.Ui;
+using ProcessHosting;
+using VelreLio.KW1281Test.EDC15;
+using VelreLio.KW1281Test.Logging;
+
+namespace LANVIVIO.Kombajn;
+
+public partial class MainWindow
+{
+    // Engine runs: the runner, the output of the current run and how it is shown.
+
+    private readonly ProcessRunner _runner;
+    private ActuatorTestWindow? _actuatorWindow;
+    private CancellationTokenSource? _operationCancellation;
+    /// <summary>
+    /// Set for a run whose arguments name a memory operation: its output reaches the log only
+    /// through MemoryLogPolicy, line by line.
+    /// </summary>
+    private MemoryLogLineBuffer? _memoryLogBuffer;
+    private bool _ftdiLatencyBusy;
+    private bool _moduleWorkflowActive;
+    private bool _moduleCancelled;
+
+    private string? _selectedProfile;
+    private string? _identifiedEcuDescription;
+    private string? _identifiedEcuNumber;
+    private string? _identifiedSoftwareVersion;
+    private string? _identifiedHexHardware;
+    private string? _identifiedHexPort;
+
+    private bool _measurementRestartRequested;
+    private bool _measurementWorkerRunning;
+    private bool _measurementActive;
+    private bool _measurementCsvHeaderWritten;
+    private bool _measurementLogActive;
+    private bool _measurementLogPaused;
+    private bool _measurementPauseRequested;
+    private bool _measurementPaused;
+    private bool _measurementStopRequested;
+    private string? _measurementCsvDestination;
+    private StreamWriter? _measurementCsvWriter;
+    /// <summary>Environment.TickCount64 when the log file was opened; 0 while none is.</summary>
+    private long _measurementLogStartedAt;
+    private int[]? _pendingMeasurementGroups;
+
+    private string? _offlineChecksumSource;
+    private Edc15OfflineChecksumAnalysis? _offlineChecksumAnalysis;
+    private string? _eepromToolFile;
+
+    /// <summary>Index 1 of the language combo is English; anything else shows the Polish text.</summary>
+    private string ModuleText(string pl, string en) => LanguageCombo.SelectedIndex == 1 ? en : pl;
+
+    /// <summary>Everything the last engine run printed, taken under the output lock.</summary>
+    private string ModuleOutput()
+    {
+        lock (_outputLock) return _operationOutput.ToString();
+    }
+
+    private static bool PathsEqual(string first, string second) => Edc15MultimapPatcher.PathsEqual(first, second);
+
+    /// <summary>Runs the program's own engine, which InterfaceEngineSelection resolves per interface.</summary>
+    private Task<bool> RunLanvivioAsync(string[] args, string title) => RunEngineAsync(Loc.OpRunnerA, args, title);
+
+    /// <summary>
+    /// Runs one engine from the work folder and reports whether it ended with exit code 0. Only one
+    /// engine runs at a time. confirmIgnition lets the engine ask for the ignition cycle before a
+    /// write; cancellable is false for writes that must not be broken off.
+    /// </summary>
+    private async Task<bool> RunEngineAsync(string engine, string[] args, string title, bool needsPort = true, bool confirmIgnition = false, bool cancellable = true)
+    {
+        if (_runner.IsRunning())
+        {
+            LocalizedMessageBox.Show(this, StringTable.AnotherOperation(), title, MessageBoxButton.OK, MessageBoxImage.Information);
+            return false;
+        }
+        if (needsPort && string.IsNullOrWhiteSpace(SelectedPort()))
+        {
+            LocalizedMessageBox.Show(this, ModuleText(UiText.SelectInterfaceInPanelPl, UiText.SelectInterfaceInPanelEn), title, MessageBoxButton.OK, MessageBoxImage.Warning);
+            return false;
+        }
+
+        lock (_outputLock) _operationOutput.Clear();
+        _transportLineBuffer.Clear();
+        _memoryLogBuffer = MemoryLogPolicy.IsMemoryOperation(args)
+            ? new MemoryLogLineBuffer(line => { if (MemoryLogPolicy.ForDisplay(line) is { } shown) LogLine(shown); })
+            : null;
+        _operationCancellation = new CancellationTokenSource();
+        OperationText.Text = title;
+        StatusText.Text = title;
+        ProgressText.Text = string.Empty;
+        OperationProgress.Value = 0;
+        OperationProgress.IsIndeterminate = true;
+        CancelButton.IsEnabled = cancellable;
+        AppendLog(UiText.InfoLog, title);
+        try
+        {
+            string executable = Path.Combine(ResourceExtractor.WorkDirectory(), engine);
+            int exitCode = await _runner.ExecuteAsync(executable, args, _operationCancellation.Token, confirmIgnition ? ConfirmIgnitionAsync : null);
+            FlushEngineOutput();
+            if (exitCode != 0)
+            {
+                AppendLog(StringTable.Error(), $"{title}: {exitCode}");
+                StatusText.Text = StringTable.OperationFailed();
+                return false;
+            }
+            OperationProgress.IsIndeterminate = false;
+            OperationProgress.Value = 100;
+            StatusText.Text = StringTable.Completed();
+            LastOperationText.Text = StringTable.Last() + title;
+            return true;
+        }
+        catch (OperationCanceledException)
+        {
+            FlushEngineOutput();
+            AppendLog(UiText.WarningLog, title + StringTable.StopRequested());
+            StatusText.Text = StringTable.CommStopped();
+            return false;
+        }
+        catch (Exception ex)
+        {
+            FlushEngineOutput();
+            AppendLog(StringTable.Error(), ex.Message);
+            StatusText.Text = StringTable.OperationFailed();
+            LocalizedMessageBox.Show(this, ex.Message, title, MessageBoxButton.OK, MessageBoxImage.Error);
+            return false;
+        }
+        finally
+        {
+            _operationCancellation.Dispose();
+            _operationCancellation = null;
+            _memoryLogBuffer = null;
+            CancelButton.IsEnabled = false;
+            OperationProgress.IsIndeterminate = false;
+        }
+    }
+
+    /// <summary>
+    /// Asked from the runner's output pump when the engine waits for the ignition cycle before a
+    /// write; only an explicit Yes confirms.
+    /// </summary>
+    private Task<bool> ConfirmIgnitionAsync() =>
+        Dispatcher.InvokeAsync(() => LocalizedMessageBox.Show(
+            this,
+            MultimapPrompts.BeforeWrite(LanguageCombo.SelectedIndex != 1),
+            OperationText.Text,
+            MessageBoxButton.YesNo,
+            MessageBoxImage.Warning) == MessageBoxResult.Yes).Task;
+
+    /// <summary>
+    /// Arrives off the UI thread in chunks that may end mid-line. The raw text is kept for the
+    /// handlers that parse it; the display work runs on the UI thread.
+    /// </summary>
+    private void Runner_OutputReceived(string chunk)
+    {
+        lock (_outputLock) _operationOutput.Append(chunk);
+        Dispatcher.InvokeAsync(() => PresentEngineOutput(chunk));
+    }
+
+    private void PresentEngineOutput(string chunk)
+    {
+        if (_measurementActive)
+        {
+            PresentMeasurementOutput(chunk);
+            return;
+        }
+        if (_memoryLogBuffer is { } memoryLog)
+        {
+            memoryLog.Append(chunk);
+            return;
+        }
+        _transportLineBuffer.Append(chunk);
+        string buffered = _transportLineBuffer.ToString();
+        int end = buffered.LastIndexOf('\n');
+        if (end < 0)
+            return;
+        _transportLineBuffer.Remove(0, end + 1);
+        foreach (string line in buffered[..end].Split('\n'))
+            PresentEngineLine(line.TrimEnd('\r'));
+    }
+
+    /// <summary>Shows what is left of the last line once the engine has ended.</summary>
+    private void FlushEngineOutput()
+    {
+        _memoryLogBuffer?.Flush();
+        if (_transportLineBuffer.Length > 0)
+            PresentEngineLine(_transportLineBuffer.ToString().TrimEnd('\r'));
+        _transportLineBuffer.Clear();
+    }
+
+    private void PresentEngineLine(string line)
+    {
+        if (line.Trim().Length == 0)
+            return;
+        var progress = ProgressPattern.Match(line);
+        if (progress.Success && double.TryParse(progress.Groups[progress.Groups.Count - 1].Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double percent))
+        {
+            OperationProgress.IsIndeterminate = false;
+            OperationProgress.Value = Math.Clamp(percent, 0, 100);
+            ProgressText.Text = progress.Value;
+            return;
+        }
+        LogLine(line);
+    }
+
+    /// <summary>
+    /// Measurement output goes to the log with repeated group lines dropped, and each complete line
+    /// that reports a group fills that group's cells.
+    /// </summary>
+    private void PresentMeasurementOutput(string chunk)
+    {
+        string shown = FilterRepeatedMeasurementLines(chunk);
+        if (shown.Length > 0)
+            AppendPresentedLog(shown);
+        _measurementLineBuffer.Append(chunk);
+        string buffered = _measurementLineBuffer.ToString();
+        int end = buffered.LastIndexOf('\n');
+        if (end < 0)
+            return;
+        _measurementLineBuffer.Remove(0, end + 1);
+        foreach (string line in buffered[..end].Split('\n'))
+            ReadMeasurementLine(line.Trim());
+    }
+
+    /// <summary>
+    /// The pattern names the group number; its other groups, in order, are the four values. Every
+    /// enabled row that shows this group takes them.
+    /// </summary>
+    private void ReadMeasurementLine(string line)
+    {
+        var match = MeasurementPattern.Match(line);
+        if (!match.Success || !int.TryParse(match.Groups[StringTable.GroupNumberGroupName()].Value, out int group))
+            return;
+        string[] values = match.Groups.Cast<System.Text.RegularExpressions.Group>()
+            .Skip(1)
+            .Where(value => value.Success && value.Name != StringTable.GroupNumberGroupName())
+            .Select(value => value.Value.Trim())
+            .Take(4)
+            .ToArray();
+        bool[] rows = EnabledMeasurementRows();
+        double time = MeasurementLogElapsed().TotalSeconds;
+        for (int row = 0; row < _measurementGroups.Length && row < rows.Length; row++)
+        {
+            if (!rows[row] || _measurementGroups[row] != group)
+                continue;
+            for (int i = 0; i < 4; i++)
+            {
+                _measurementLatestValues[row][i] = i < values.Length ? values[i] : StringTable.MissingValueText();
+                _measurementCells[row][i].Text = _measurementLatestValues[row][i];
+            }
+            _measurementRowsUpdated[row] = true;
+            _measurementRowTimes[row] = time;
+        }
+        WriteMeasurementCsvRow(rows);
+    }
+
+    /// <summary>
+    /// One CSV row is written once every enabled group has fresh values: the time in seconds, then
+    /// each value with its unit. The header before the first row names the columns by group,
+    /// label and range.
+    /// </summary>
+    private void WriteMeasurementCsvRow(bool[] rows)
+    {
+        if (!_measurementLogActive || _measurementLogPaused || _measurementCsvWriter is null)
+            return;
+        var enabled = Enumerable.Range(0, Math.Min(rows.Length, _measurementGroups.Length)).Where(row => rows[row]).ToArray();
+        if (enabled.Length == 0 || enabled.Any(row => !_measurementRowsUpdated[row]))
+            return;
+        var fields = new List<string>();
+        if (!_measurementCsvHeaderWritten)
+        {
+            fields.Add("t [s]");
+            foreach (int row in enabled)
+            {
+                int group = _measurementGroups[row];
+                string[] labels = MeasurementLabels(group);
+                string[] ranges = MeasurementRanges(group);
+                for (int i = 0; i < 4; i++)
+                    fields.Add(StringTable.GroupLabel() + group.ToString(StringTable.GroupFormat()) + " " + labels[i] + " " + ranges[i]);
+            }
+            _measurementCsvWriter.WriteLine(string.Join(',', fields.Select(CsvField)));
+            _measurementCsvHeaderWritten = true;
+            fields.Clear();
+        }
+        fields.Add(enabled.Max(row => _measurementRowTimes[row]).ToString("0.000", System.Globalization.CultureInfo.InvariantCulture));
+        foreach (int row in enabled)
+        {
+            foreach (string reading in _measurementLatestValues[row])
+            {
+                var (value, unit) = SplitMeasurementValue(reading);
+                fields.Add(unit.Length == 0 ? value : value + Log.ValueUnit + unit);
+            }
+        }
+        _measurementCsvWriter.WriteLine(string.Join(',', fields.Select(CsvField)));
+        Array.Fill(_measurementRowsUpdated, false);
+    }
+}

@@ -268,7 +268,7 @@ namespace LANVIVIO.Kombajn
                     LocalizedMessageBox.Show(this, Loc.UpdateBusy, Loc.Update);
                     return;
                 }
-                new UpdateWindow(serverVersion, manualCheck: true) { Owner = this }.ShowDialog();
+                new UpdateWindow(serverVersion, manual: true) { Owner = this }.ShowDialog();
             }
             finally
             {

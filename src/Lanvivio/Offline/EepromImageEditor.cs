@@ -10,8 +10,8 @@ namespace Lanvivio.Offline;
 /// </summary>
 internal static class EepromImageEditor
 {
-    public const int EcuImageSize = 512;
-    public const int ClusterImageSize = 2048;
+    private const int EcuImageSize = 512;
+    private const int ClusterImageSize = 2048;
 
     /// <summary>
     /// Throws InvalidDataException for an image of any other size. Every distinct VIN and Immo ID

@@ -1,3 +1,4 @@
+using System.IO;
 using App.Text;
 using Lanvivio.Kombajn;
 using LANVIVIO.Kombajn.Services;
@@ -10,7 +11,7 @@ namespace ProcessHosting;
 /// </summary>
 internal static class InterfaceEngineSelection
 {
-    private const string LanvivioEngine = "lanvivio.exe";
+    internal const string LanvivioEngine = "lanvivio.exe";
 
     /// <summary>
     /// The port is the first argument that is not an option. A port whose interface has no known

@@ -1,3 +1,4 @@
+using System.IO;
 using App.Text;
 
 namespace ProcessHosting;

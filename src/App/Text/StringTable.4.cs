@@ -1088,7 +1088,6 @@ internal partial class StringTable
 	public static string StringAt1926() => "⟦1926⟧";
 	public static string StringAt2697() => "⟦2697⟧";
 	public static string StringAt6348() => "⟦6348⟧";
-	public static string @add() => "⟦add⟧";
 	public static string aA() => "⟦aA⟧";
 	public static string aa() => "⟦aa⟧";
 	public static string aAH() => "⟦aAH⟧";
@@ -1245,6 +1244,7 @@ internal partial class StringTable
 	public static string aDD() => "⟦aDD⟧";
 	public static string aDd() => "⟦aDd⟧";
 	public static string adD() => "⟦adD⟧";
+	public static string @add() => "⟦add⟧";
 	public static string aDE() => "⟦aDE⟧";
 	public static string aDe() => "⟦aDe⟧";
 	public static string adE() => "⟦adE⟧";
@@ -1466,8 +1466,11 @@ internal partial class StringTable
 	public static string aKv() => "⟦aKv⟧";
 	public static string aKW() => "⟦aKW⟧";
 	public static string aKw() => "⟦aKw⟧";
+	public static string alM() => "⟦alM⟧";
+	public static string alm() => "⟦alm⟧";
 	public static string alN() => "⟦alN⟧";
 	public static string aln() => "⟦aln⟧";
+	public static string alO() => "⟦alO⟧";
 	public static string alo() => "⟦alo⟧";
 	public static string alP() => "⟦alP⟧";
 	public static string alp() => "⟦alp⟧";
@@ -1740,6 +1743,7 @@ internal partial class StringTable
 	public static string R() => "⟦R⟧";
 	public static string ReadFailed() => "⟦ReadFailed⟧";
 	public static string ResultWord() => "⟦ResultWord⟧";
+	public static string rl() => "⟦rl⟧";
 	public static string Rx02789() => "⟦Rx02789⟧";
 	public static string s() => "⟦s⟧";
 	public static string SA541AA() => "⟦SA541AA⟧";
@@ -1833,7 +1837,9 @@ internal partial class StringTable
 	public static string xP() => "⟦xP⟧";
 	public static string xV() => "⟦xV⟧";
 	public static string xv() => "⟦xv⟧";
+	public static string xw() => "⟦xw⟧";
 	public static string Xx() => "⟦Xx⟧";
+	public static string xX() => "⟦xX⟧";
 	public static string xx() => "⟦xx⟧";
 	public static string XY() => "⟦XY⟧";
 	public static string xY() => "⟦xY⟧";

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Text;
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Threading;
 using App.Text;
 using LANVIVIO.Kombajn.Services;
@@ -23,6 +24,11 @@ public partial class MainWindow
     /// through MemoryLogPolicy, line by line.
     /// </summary>
     private MemoryLogLineBuffer? _memoryLogBuffer;
+    /// <summary>
+    /// Set by a handler whose engine reports progress in its own form: takes each output chunk and
+    /// returns the percentage reached so far, if any.
+    /// </summary>
+    private Func<string, double?>? _operationProgress;
     private bool _ftdiLatencyBusy;
     private bool _moduleWorkflowActive;
     private bool _moduleCancelled;
@@ -65,7 +71,7 @@ public partial class MainWindow
     private static bool PathsEqual(string first, string second) => Edc15MultimapPatcher.PathsEqual(first, second);
 
     /// <summary>Runs the program's own engine, which InterfaceEngineSelection resolves per interface.</summary>
-    private Task<bool> RunLanvivioAsync(string[] args, string title) => RunEngineAsync(Loc.OpRunnerA, args, title);
+    private Task<bool> RunLanvivioAsync(string[] args, string title) => RunEngineAsync(InterfaceEngineSelection.LanvivioEngine, args, title);
 
     /// <summary>
     /// Runs one engine from the work folder and reports whether it ended with exit code 0. Only one
@@ -164,6 +170,12 @@ public partial class MainWindow
 
     private void PresentEngineOutput(string chunk)
     {
+        if (_operationProgress?.Invoke(chunk) is { } percent)
+        {
+            OperationProgress.IsIndeterminate = false;
+            OperationProgress.Value = Math.Clamp(percent, 0, 100);
+            ProgressText.Text = percent.ToString("0.#", System.Globalization.CultureInfo.InvariantCulture) + " %";
+        }
         if (_measurementActive)
         {
             PresentMeasurementOutput(chunk);
@@ -298,5 +310,196 @@ public partial class MainWindow
         }
         _measurementCsvWriter.WriteLine(string.Join(',', fields.Select(CsvField)));
         Array.Fill(_measurementRowsUpdated, false);
+    }
+
+    // The engine screens' handlers.
+
+    /// <summary>
+    /// A read saves what the engine reads into a file the user names; a write sends a file the
+    /// user picks, after its size is checked and the write is confirmed. EDC15 flash images are
+    /// approved by their SHA-256 here, so the engine gets exactly the file that was confirmed.
+    /// </summary>
+    private async void FileOperation_Click(object sender, RoutedEventArgs e)
+    {
+        if (sender is not Button { Tag: string key } button || EngineRunning || CreateOperation(key) is not { } spec)
+            return;
+        if (!EnsureBootModeInterface(spec.Engine)
+            || (button == Edc16WriteKlineButton && !await RequireEdc16KlineWriteInterfaceAsync())
+            || (button == Edc16Cp34WriteKlineButton && !await RequireCp34HexHw44Async()))
+            return;
+
+        string port = SelectedPort();
+        if (spec.SaveFile)
+        {
+            var save = new LocalizedSaveFileDialog
+            {
+                Title = spec.Name,
+                Filter = spec.DialogTitle,
+                FileName = ReadFileName.Suggest(_identifiedEcuNumber, spec.DefaultName, spec.ExpectedSize is <= 0x1000 ? "EEPROM" : "Flash"),
+                DefaultExt = ".bin",
+                OverwritePrompt = true
+            };
+            if (save.ShowDialog(this) != true)
+                return;
+            var msa15 = key == Loc.OpKey01 ? new Msa15EepromProgress() : null;
+            _operationProgress = msa15 is null ? null : chunk => { msa15.Append(chunk); return msa15.Current?.Percent; };
+            try
+            {
+                if (!await StartRecoveryOperationAsync(null, save.FileName, spec, port, false))
+                    return;
+            }
+            finally
+            {
+                _operationProgress = null;
+            }
+            if (spec.ExpectedSize == 512)
+                await ShowEepromFileStatusAsync(save.FileName, afterRead: true);
+            else
+                AppendLog(StringTable.Completed(), spec.Name + StringTable.ValueSeparator() + save.FileName);
+            return;
+        }
+
+        var open = new LocalizedOpenFileDialog { Title = spec.Name, Filter = spec.DialogTitle, CheckFileExists = true };
+        if (open.ShowDialog(this) != true)
+            return;
+        string file = open.FileName;
+        string? approvedSha256 = null;
+        try
+        {
+            if (spec.ExpectedSize == 512)
+                ValidateEepromFileSize(file);
+            else if (spec.ExpectedSize is { } size && new FileInfo(file).Length != size)
+                throw new InvalidDataException(ModuleText($"Plik musi mieć {size} B.", $"The file must be {size} B."));
+            if (spec.Dangerous && !ConfirmEepromChange(spec.Name + Environment.NewLine + file))
+                return;
+            if (spec.Dangerous && spec.ExpectedSize == 0x80000)
+                approvedSha256 = Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(File.ReadAllBytes(file)));
+        }
+        catch (Exception ex) when (ex is IOException or UnauthorizedAccessException or InvalidDataException)
+        {
+            LocalizedMessageBox.Show(this, ex.Message, spec.Name, MessageBoxButton.OK, MessageBoxImage.Warning);
+            return;
+        }
+
+        bool withoutBackupOrComparison = false;
+        if (spec.Dangerous && spec.Engine.Equals("me7exe", StringComparison.OrdinalIgnoreCase))
+        {
+            if (key == Loc.OpKey29)
+            {
+                var mode = OfferMe71FlashWriteMode();
+                if (mode == Me71FlashWriteMode.Cancel)
+                    return;
+                if (mode == Me71FlashWriteMode.DifferentialC5)
+                    spec = spec with { BuildArguments = (p, f) => [.. CreateOperation(key)!.BuildArguments(p, f), "--differential-c5"] };
+            }
+            var backup = AskMemoryBackup(spec.Name);
+            if (backup == MemoryBackupChoice.Cancel)
+                return;
+            withoutBackupOrComparison = backup == MemoryBackupChoice.WithoutBackupOrComparison;
+        }
+
+        var edc16 = spec.Dangerous && spec.ExpectedSize == 0x200000 ? new Edc16FlashWriteProgress() : null;
+        _operationProgress = edc16 is null ? null : chunk => { edc16.Append(chunk); return edc16.Current?.Percent; };
+        bool written;
+        try
+        {
+            written = await StartRecoveryOperationAsync(approvedSha256, file, spec, port, withoutBackupOrComparison);
+        }
+        finally
+        {
+            _operationProgress = null;
+        }
+        if (spec.Dangerous)
+        {
+            string output = ModuleOutput();
+            bool verified = written && !ModuleOperations.ReportsFailure(output);
+            new EepromResultWindow(spec.Name, verified ? ModuleText("Operacja zakończona.", "Operation completed.") : ModuleText("Błąd operacji", "Operation error"), output, verified) { Owner = this }.ShowDialog();
+        }
+    }
+
+    /// <summary>
+    /// Yes keeps the engine's backup and comparison before the write, No skips both, Cancel stops.
+    /// </summary>
+    private MemoryBackupChoice AskMemoryBackup(string title) => LocalizedMessageBox.Show(
+            this,
+            ModuleText("Przed zapisem pamięci zachowaj własny backup. Odczytać kopię i porównać ją przed zapisem?", "Keep your own backup before writing memory. Read a backup and compare it before programming?"),
+            title,
+            MessageBoxButton.YesNoCancel,
+            MessageBoxImage.Question,
+            MessageBoxResult.Cancel) switch
+        {
+            MessageBoxResult.Yes => MemoryBackupChoice.WithBackup,
+            MessageBoxResult.No => MemoryBackupChoice.WithoutBackupOrComparison,
+            _ => MemoryBackupChoice.Cancel
+        };
+
+    /// <summary>The buttons' Tags name the page that holds the profile's tool.</summary>
+    private void ProfileAction_Click(object sender, RoutedEventArgs e)
+    {
+        if (sender is Button { Tag: string pageName } && FindName(pageName) is FrameworkElement page)
+            ShowPage(page);
+    }
+
+    private async void Edc15ReadPin_Click(object sender, RoutedEventArgs e)
+    {
+        string title = ModuleText("Odczyt PIN ECU", "ECU PIN read");
+        if (EngineRunning)
+            return;
+        if (_selectedProfile != UiText.EdcProfileName)
+        {
+            LocalizedMessageBox.Show(this, ModuleText("Odczyt PIN ECU wymaga profilu EDC15.", "Reading ECU PIN requires the EDC15 profile."), title, MessageBoxButton.OK, MessageBoxImage.Information);
+            return;
+        }
+        if (!await RunLanvivioAsync([SelectedPort(), ProfileBaudRate(_selectedProfile), SelectedAddress(), "--read-pin"], title))
+            return;
+        string? pin = ModuleOperations.ReadPin(ModuleOutput());
+        LocalizedMessageBox.Show(this,
+            pin is null ? ModuleText("Błąd odczytu PIN ECU", "ECU PIN read error") : "PIN: " + pin,
+            title,
+            MessageBoxButton.OK,
+            pin is null ? MessageBoxImage.Warning : MessageBoxImage.Information);
+    }
+
+    /// <summary>
+    /// The actuator test runs in its own window, on the selected port, baud and address, and stays
+    /// open beside the main window while it runs.
+    /// </summary>
+    private void ActuatorTest_Click(object sender, RoutedEventArgs e)
+    {
+        if (_actuatorWindow is { IsVisible: true } open)
+        {
+            open.Activate();
+            return;
+        }
+        if (EngineRunning)
+            return;
+        string address = SelectedAddress();
+        _actuatorWindow = new ActuatorTestWindow(
+            Path.Combine(ResourceExtractor.WorkDirectory(), InterfaceEngineSelection.LanvivioEngine),
+            [SelectedPort(), SelectedBaud(), address, ResolveDiagnosticCommand("--actuator-test", address)],
+            ModuleText("Test elementów wykonawczych", "Actuator test"))
+        { Owner = this };
+        _actuatorWindow.Show();
+    }
+
+    /// <summary>
+    /// Checks the flash image offline before the multimap file is made: only an image whose
+    /// checksums are valid for a recognised layout goes on.
+    /// </summary>
+    private async Task<bool> PrepareEdc15FlashFileAsync(string path)
+    {
+        string title = StringTable.StringAt786();
+        try
+        {
+            var analysis = await Task.Run(() => Edc15OfflineChecksum.Analyze(File.ReadAllBytes(path)));
+            if (analysis.Status == Edc15ChecksumStatus.Valid)
+                return true;
+            LocalizedMessageBox.Show(this, analysis.Detail, title, MessageBoxButton.OK, MessageBoxImage.Warning);
+        }
+        catch (Exception ex) when (ex is IOException or UnauthorizedAccessException or InvalidDataException)
+        {
+            LocalizedMessageBox.Show(this, ex.Message, title, MessageBoxButton.OK, MessageBoxImage.Error);
+        }
+        return false;
     }
 }

@@ -36,4 +36,22 @@ public class EepromImageEditorTests
     [InlineData(1024)]
     public void DescribeRefusesOtherSizes(int size) =>
         Assert.Throws<InvalidDataException>(() => EepromImageEditor.Describe(new byte[size], false));
+
+    [Fact]
+    public void VinAndImmoIdAreReplacedWhereTheImageHoldsThem()
+    {
+        byte[] image = new byte[512];
+        Encoding.ASCII.GetBytes("WVWZZZ1JZXW000001").CopyTo(image, 0x20);
+        Encoding.ASCII.GetBytes("VWZ7Z0A1234567").CopyTo(image, 0x40);
+        Encoding.ASCII.GetBytes("VWZ7Z0A1234567").CopyTo(image, 0x60);
+
+        byte[] vin = EepromImageEditor.WithVin(image, "TMBZZZ1JZXW000002", english: false);
+        byte[] immo = EepromImageEditor.WithImmoId(image, "VWZ7Z0A7654321", english: false);
+
+        Assert.Equal("TMBZZZ1JZXW000002", Encoding.ASCII.GetString(vin, 0x20, 17));
+        Assert.Equal(4, vin.Zip(image).Count(pair => pair.First != pair.Second));
+        Assert.Equal(12, immo.Zip(image).Count(pair => pair.First != pair.Second));
+        Assert.Equal("WVWZZZ1JZXW000001", Encoding.ASCII.GetString(image, 0x20, 17));
+        Assert.Throws<InvalidDataException>(() => EepromImageEditor.WithVin(new byte[512], "TMBZZZ1JZXW000002", english: true));
+    }
 }

@@ -186,14 +186,23 @@ public partial class MainWindow
             memoryLog.Append(chunk);
             return;
         }
-        _transportLineBuffer.Append(chunk);
-        string buffered = _transportLineBuffer.ToString();
+        foreach (string line in CompleteLines(_transportLineBuffer, chunk))
+            PresentEngineLine(line.TrimEnd('\r'));
+    }
+
+    /// <summary>
+    /// Adds the chunk to the buffer and takes out the lines it completes; an unfinished last line
+    /// stays in the buffer.
+    /// </summary>
+    private static string[] CompleteLines(StringBuilder buffer, string chunk)
+    {
+        buffer.Append(chunk);
+        string buffered = buffer.ToString();
         int end = buffered.LastIndexOf('\n');
         if (end < 0)
-            return;
-        _transportLineBuffer.Remove(0, end + 1);
-        foreach (string line in buffered[..end].Split('\n'))
-            PresentEngineLine(line.TrimEnd('\r'));
+            return [];
+        buffer.Remove(0, end + 1);
+        return buffered[..end].Split('\n');
     }
 
     /// <summary>Shows what is left of the last line once the engine has ended.</summary>
@@ -229,13 +238,7 @@ public partial class MainWindow
         string shown = FilterRepeatedMeasurementLines(chunk);
         if (shown.Length > 0)
             AppendPresentedLog(shown);
-        _measurementLineBuffer.Append(chunk);
-        string buffered = _measurementLineBuffer.ToString();
-        int end = buffered.LastIndexOf('\n');
-        if (end < 0)
-            return;
-        _measurementLineBuffer.Remove(0, end + 1);
-        foreach (string line in buffered[..end].Split('\n'))
+        foreach (string line in CompleteLines(_measurementLineBuffer, chunk))
             ReadMeasurementLine(line.Trim());
     }
 

@@ -24,6 +24,8 @@ public partial class MainWindow
     /// through MemoryLogPolicy, line by line.
     /// </summary>
     private MemoryLogLineBuffer? _memoryLogBuffer;
+    /// <summary>Set for a CCM run: its output reaches the log through it, redraws folded.</summary>
+    private CcmDisplayLog? _ccmDisplayLog;
     /// <summary>
     /// Set by a handler whose engine reports progress in its own form: takes each output chunk and
     /// returns the percentage reached so far, if any.
@@ -186,6 +188,12 @@ public partial class MainWindow
             memoryLog.Append(chunk);
             return;
         }
+        if (_ccmDisplayLog is { } ccmLog)
+        {
+            foreach (string line in ccmLog.Append(chunk).Split('\n'))
+                PresentEngineLine(line);
+            return;
+        }
         _transportLineBuffer.Append(chunk);
         string buffered = _transportLineBuffer.ToString();
         int end = buffered.LastIndexOf('\n');
@@ -200,6 +208,8 @@ public partial class MainWindow
     private void FlushEngineOutput()
     {
         _memoryLogBuffer?.Flush();
+        if (_ccmDisplayLog is { } ccmLog)
+            PresentEngineLine(ccmLog.Flush());
         if (_transportLineBuffer.Length > 0)
             PresentEngineLine(_transportLineBuffer.ToString().TrimEnd('\r'));
         _transportLineBuffer.Clear();

@@ -402,8 +402,9 @@ public partial class MainWindow
                 var mode = OfferMe71FlashWriteMode();
                 if (mode == Me71FlashWriteMode.Cancel)
                     return;
+                var build = spec.BuildArguments;
                 if (mode == Me71FlashWriteMode.DifferentialC5)
-                    spec = spec with { BuildArguments = (p, f) => [.. CreateOperation(key)!.BuildArguments(p, f), "--differential-c5"] };
+                    spec = spec with { BuildArguments = (p, f) => [.. build(p, f), "--differential-c5"] };
             }
             var backup = AskMemoryBackup(spec.Name);
             if (backup == MemoryBackupChoice.Cancel)

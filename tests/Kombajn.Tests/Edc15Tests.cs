@@ -44,14 +44,18 @@ public sealed class Edc15Tests : IDisposable
     }
 
     [Theory]
-    [InlineData(null, true)]
-    [InlineData("0123", false)]
-    public void WriteApprovalNeedsTheApprovedHashAndAValidChecksum(string? approved, bool sameHash)
+    [InlineData("approved", Edc15MultimapPatcher.ImageSize, 0, true)]
+    [InlineData("changed", Edc15MultimapPatcher.ImageSize, 0, false)]
+    [InlineData("approved", Edc15MultimapPatcher.ImageSize - 1, 0, false)]
+    [InlineData("approved", Edc15MultimapPatcher.ImageSize, 0x10000, false)]
+    public void WriteApprovalNeedsTheApprovedFullImageFromAddressZero(string approval, int size, int offset, bool allowed)
     {
-        var image = new byte[1000];
-        var error = Assert.Throws<InvalidDataException>(() =>
-            Edc15FlashChecksum.RequireWriteApproved(image, 0, approved ?? Sha(image)));
-        Assert.Equal(sameHash, error.Message.Contains("Invalid"));
+        var image = new byte[size];
+        var approved = Sha(image);
+        if (approval == "changed") image[100] = 1;
+        var error = Record.Exception(() => Edc15FlashChecksum.RequireWriteApproved(image, offset, approved));
+        Assert.Equal(allowed, error is null);
+        Assert.True(allowed || error is InvalidDataException);
     }
 
     [Theory]

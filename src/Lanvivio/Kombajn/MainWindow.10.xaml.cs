@@ -330,7 +330,8 @@ public partial class MainWindow
     /// <summary>
     /// A read saves what the engine reads into a file the user names; a write sends a file the
     /// user picks, after its size is checked and the write is confirmed. EDC15 flash images are
-    /// approved by their SHA-256 here, so the engine gets exactly the file that was confirmed.
+    /// checked and approved by their SHA-256 here, so the engine gets exactly the file that was
+    /// confirmed.
     /// </summary>
     private async void FileOperation_Click(object sender, RoutedEventArgs e)
     {
@@ -385,8 +386,8 @@ public partial class MainWindow
                 throw new InvalidDataException(ModuleText($"Plik musi mieć {size} B.", $"The file must be {size} B."));
             if (spec.Dangerous && !ConfirmEepromChange(spec.Name + Environment.NewLine + file))
                 return;
-            if (spec.Dangerous && spec.ExpectedSize == 0x80000)
-                approvedSha256 = Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(File.ReadAllBytes(file)));
+            if (spec.Dangerous && spec.ExpectedSize == 0x80000 && (approvedSha256 = await ApproveEdc15FlashWriteAsync(file)) == null)
+                return;
         }
         catch (Exception ex) when (ex is IOException or UnauthorizedAccessException or InvalidDataException)
         {
@@ -494,6 +495,46 @@ public partial class MainWindow
             ModuleText("Test elementów wykonawczych", "Actuator test"))
         { Owner = this };
         _actuatorWindow.Show();
+    }
+
+    /// <summary>
+    /// Checks the EDC15 flash image about to be written and returns the SHA-256 of the checked
+    /// bytes: at once for a valid checksum, otherwise only after the user accepts the warning. Null
+    /// when the user refuses; nothing is sent then.
+    /// </summary>
+    private async Task<string?> ApproveEdc15FlashWriteAsync(string file)
+    {
+        byte[] image = File.ReadAllBytes(file);
+        string title = ModuleText("EDC15 — ostrzeżenie checksum", "EDC15 — checksum warning");
+        string detail;
+        try
+        {
+            var analysis = await Task.Run(() => Edc15OfflineChecksum.Analyze(image));
+            if (analysis.Status == Edc15ChecksumStatus.Valid)
+                return Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(image));
+            detail = analysis.Detail;
+        }
+        catch (InvalidDataException ex)
+        {
+            title = ModuleText("EDC15 — nie można sprawdzić pliku", "EDC15 — cannot check file");
+            detail = ex.Message;
+        }
+        string warning = string.Join(Environment.NewLine + Environment.NewLine, detail,
+            ModuleText("Niepoprawna checksum może uniemożliwić uruchomienie ECU.", "An incorrect checksum may prevent the ECU from starting."),
+            ModuleText("Program nie przeliczy ani nie poprawi pliku. Czy świadomie chcesz programować mimo ostrzeżenia?", "The app will not recalculate or repair the file. Do you intentionally want to program despite the warning?"));
+        if (LocalizedMessageBox.Show(this, warning, title, MessageBoxButton.YesNo, MessageBoxImage.Warning, MessageBoxResult.No) != MessageBoxResult.Yes)
+        {
+            string refused = ModuleText("Nie udzielono zgody na programowanie mimo ostrzeżenia.", "Programming despite the warning was not approved.");
+            AppendLog(UiText.WarningLog, refused);
+            LocalizedMessageBox.Show(this,
+                refused + Environment.NewLine + ModuleText("Nie wysłano kasowania ani zapisu Flash. Zachowaj kopię i log sesji.", "No Flash erase or programming was sent. Keep the backup and session log."),
+                ModuleText("EDC15 — plik nie został zatwierdzony", "EDC15 — file was not approved"),
+                MessageBoxButton.OK,
+                MessageBoxImage.Warning);
+            return null;
+        }
+        AppendLog(UiText.WarningLog, ModuleText("Użytkownik zezwolił na programowanie tego dokładnego pliku mimo ostrzeżenia checksum.", "The user approved programming this exact file despite the checksum warning."));
+        return Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(image));
     }
 
     /// <summary>

@@ -7,24 +7,28 @@ namespace VelreLio.KW1281Test.EDC15;
 public static class Edc15FlashChecksum
 {
     /// <summary>
-    /// Allows a write only of the approved image, the one whose SHA-256 is `approvedSha256`, and
-    /// only when its checksums are valid for a supported profile. The image starts at `offset`.
+    /// Allows a write only of a complete 524288 B image that starts at address `offset` 0 and is
+    /// the approved one, whose SHA-256 is `approvedSha256`. The checksum is not checked here: the
+    /// user approved this exact image, with its checksum warning where there was one.
     /// </summary>
     public static void RequireWriteApproved(byte[] image, int offset, string approvedSha256)
     {
         ArgumentNullException.ThrowIfNull(image);
-        var flash = image.AsSpan(offset).ToArray();
-        var hash = Convert.ToHexString(SHA256.HashData(flash));
-        if (!hash.Equals(approvedSha256, StringComparison.OrdinalIgnoreCase))
+        if (offset != 0)
         {
-            throw new InvalidDataException($"The image is not the approved one; SHA-256 {hash}");
+            throw new InvalidDataException(Text("EDC15 checksum: wymagany pełny obraz Flash od adresu 0; zapis zablokowany przed kasowaniem.", "EDC15 checksum: a complete Flash image starting at address 0 is required; programming blocked before erase."));
         }
-        var report = Core(() => Edc15MultimapPatcher.ValidateFlashChecksumCore(flash));
-        if (report.Status != Edc15ChecksumStatus.Valid)
+        if (image.Length != Edc15MultimapPatcher.ImageSize)
         {
-            throw new InvalidDataException($"EDC15 checksum is {report.Status} for {report.Name}: {report.Detail}");
+            throw new InvalidDataException(Text("EDC15: wymagany pełny obraz 524288 B od adresu 0. Zgoda na ostrzeżenie checksum nie zmienia zakresu zapisu.", "EDC15: a complete 524288 B image starting at address 0 is required. Approving the checksum warning does not change the write range."));
+        }
+        if (!Convert.ToHexString(SHA256.HashData(image)).Equals(approvedSha256, StringComparison.OrdinalIgnoreCase))
+        {
+            throw new InvalidDataException(Text("Plik zmienił się po potwierdzeniu albo zgoda dotyczy innego pliku. Wybierz plik ponownie i potwierdź decyzję przed komunikacją z ECU.", "The file changed after approval or approval applies to another file. Select the file again and confirm before ECU communication."));
         }
     }
+
+    private static string Text(string polish, string english) => Lanvivio.Mobile.AppLanguage.IsEnglish ? english : polish;
 
     /// <summary>
     /// Runs one of the patcher's checksum cores. Without its generated manifests the patcher

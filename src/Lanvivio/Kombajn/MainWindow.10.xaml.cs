@@ -82,7 +82,8 @@ public partial class MainWindow
     /// </summary>
     private async Task<bool> RunEngineAsync(string engine, string[] args, string title, bool needsPort = true, bool confirmIgnition = false, bool cancellable = true)
     {
-        if (_runner.IsRunning())
+        // A module workflow holds the interface itself and runs its steps through here.
+        if (_runner.IsRunning() || (EngineRunning && !_moduleWorkflowActive))
         {
             LocalizedMessageBox.Show(this, StringTable.AnotherOperation(), title, MessageBoxButton.OK, MessageBoxImage.Information);
             return false;
@@ -416,6 +417,7 @@ public partial class MainWindow
         var edc16 = spec.Dangerous && spec.ExpectedSize == 0x200000 ? new Edc16FlashWriteProgress() : null;
         _operationProgress = edc16 is null ? null : chunk => { edc16.Append(chunk); return edc16.Current?.Percent; };
         bool written;
+        lock (_outputLock) _operationOutput.Clear();
         try
         {
             written = await StartRecoveryOperationAsync(approvedSha256, file, spec, port, withoutBackupOrComparison);
@@ -448,11 +450,14 @@ public partial class MainWindow
             _ => MemoryBackupChoice.Cancel
         };
 
-    /// <summary>The buttons' Tags name the page that holds the profile's tool.</summary>
+    /// <summary>
+    /// The buttons' Tags name the page that holds the profile's tool; checking that page's
+    /// navigation entry shows it.
+    /// </summary>
     private void ProfileAction_Click(object sender, RoutedEventArgs e)
     {
-        if (sender is Button { Tag: string pageName } && FindName(pageName) is FrameworkElement page)
-            ShowPage(page);
+        if (sender is Button { Tag: string pageName } && ((Panel)ProfileNav.Parent).Children.OfType<RadioButton>().FirstOrDefault(radio => Equals(radio.CommandParameter, pageName)) is { } nav)
+            nav.IsChecked = true;
     }
 
     private async void Edc15ReadPin_Click(object sender, RoutedEventArgs e)
@@ -465,7 +470,7 @@ public partial class MainWindow
             LocalizedMessageBox.Show(this, ModuleText("Odczyt PIN ECU wymaga profilu EDC15.", "Reading ECU PIN requires the EDC15 profile."), title, MessageBoxButton.OK, MessageBoxImage.Information);
             return;
         }
-        if (!await RunLanvivioAsync([SelectedPort(), ProfileBaudRate(_selectedProfile), SelectedAddress(), "--read-pin"], title))
+        if (!await RunLanvivioAsync([SelectedPort(), ProfileBaudRate(_selectedProfile), StringTable.PanelAddress(), "--read-pin"], title))
             return;
         string? pin = ModuleOperations.ReadPin(ModuleOutput());
         LocalizedMessageBox.Show(this,

@@ -41,7 +41,7 @@ public partial class MainWindow
                 return;
         }
 
-        if (CreateOperation(operation) is not { } spec)
+        if (CreateOperation(operation) is not { } spec || !EnsureBootModeInterface(spec.Engine))
             return;
         string port = SelectedPort();
         if (spec.SaveFile)

@@ -12,8 +12,8 @@ namespace LANVIVIO.Kombajn;
 /// CsvField quotes them, and the time in seconds in the first field of every data row. The row
 /// before the first data row names the columns; rows above it only describe the file. A header
 /// written again later (the groups changed during the log) maps the rows after it, and names not
-/// seen before become new columns. A number stands alone with its unit in the next cell, or is
-/// followed by a space and its unit in the same cell.
+/// seen before become new columns. A number is followed by a space and its unit in the same
+/// cell.
 /// </summary>
 internal sealed class CsvLogDocument
 {
@@ -72,10 +72,7 @@ internal sealed class CsvLogDocument
                 // The unit is taken from the first row that shows one for the column.
                 if (i == 0 || NumberWithUnit.Match(record[i].Trim()) is not { Success: true } number)
                     continue;
-                string unit = number.Groups[2].Success
-                    ? number.Groups[2].Value.Trim()
-                    : i + 1 < record.Length && !NumberWithUnit.IsMatch(record[i + 1].Trim()) ? record[i + 1].Trim() : string.Empty;
-                if (unit.Length > 0)
+                if (number.Groups[2].Value.Trim() is { Length: > 0 } unit)
                     units.TryAdd(map[i], unit);
             }
             table.Rows.Add(row);
@@ -114,8 +111,8 @@ internal sealed class CsvLogDocument
 
     /// <summary>
     /// Maps each field of a row to a table column by its header text and by how often that text
-    /// came earlier in the same header, so repeated names such as unit columns stay apart. The
-    /// first field is always the time column. Fields past the header get columns of their own.
+    /// came earlier in the same header, so repeated names stay apart. The first field is always
+    /// the time column. Fields past the header get columns of their own.
     /// </summary>
     private static int[] MapColumns(DataTable table, Dictionary<(string Name, int Occurrence), int> columns, string[] header, int count)
     {

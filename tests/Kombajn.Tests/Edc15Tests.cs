@@ -32,7 +32,7 @@ public sealed class Edc15Tests : IDisposable
     {
         var image = new byte[Edc15MultimapPatcher.ImageSize];
         var source = Path.Combine(_dir, "ecu.bin");
-        var output = Path.Combine(_dir, "ecu_checksum.bin");
+        var output = Path.Combine(_dir, "ecu_CS_OK.bin");
         File.WriteAllBytes(source, image);
         if (refusal == "exists") File.WriteAllText(output, "kept");
         var expected = refusal == "changed" ? Sha(new byte[1]) : Sha(image);

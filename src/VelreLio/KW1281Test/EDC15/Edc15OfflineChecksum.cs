@@ -56,7 +56,7 @@ public static class Edc15OfflineChecksum
     }
 
     /// <summary>
-    /// Writes the repaired copy of the analysed source as `name_checksum.ext` into `directory`
+    /// Writes the repaired copy of the analysed source as `name_CS_OK.ext` into `directory`
     /// (the source's own when null) and returns its path. Refuses a source whose SHA-256 is no
     /// longer the analysed one and a copy that does not verify; an existing file is never
     /// overwritten.
@@ -72,7 +72,7 @@ public static class Edc15OfflineChecksum
             throw new InvalidDataException($"The source changed since it was analysed; SHA-256 {sourceHash}");
         }
         var output = Path.GetFullPath(Path.Combine(directory ?? Path.GetDirectoryName(source)!,
-            Path.GetFileNameWithoutExtension(source) + "_checksum" + Path.GetExtension(source)));
+            Path.GetFileNameWithoutExtension(source) + "_CS_OK" + Path.GetExtension(source)));
         if (File.Exists(output)) throw new IOException($"Output file already exists: {output}");
 
         var corrected = Edc15FlashChecksum.Core(() => Edc15MultimapPatcher.RepairFlashChecksumCore(image));

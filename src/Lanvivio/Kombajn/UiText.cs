@@ -71,10 +71,10 @@ public static class UiText
     public const string LatencyAlreadyOptimized = "opóźnienie FTDI jest już ustawione.";
     public const string LatencyAlreadyOptimizedEn = "FTDI latency is already set.";
     public const string LatencyOptimizing = ": ustawianie opóźnienia FTDI...";
-    public const string LatencyRequested = ": ustawiono opóźnienie FTDI (ms): ";
-    public const string LatencyRequestedFallback = "domyślne";
+    public const string LatencyRequested = ": ustawiono opóźnienie FTDI 1 ms; poprzednia wartość (ms): ";
+    public const string LatencyRequestedFallback = "nieustawiona";
     public const string LatencyRestart = ". Odłącz i podłącz interfejs ponownie.";
-    public const string LatencyVerify = "Po ponownym podłączeniu wybierz port jeszcze raz, aby sprawdzić opóźnienie.";
+    public const string LatencyVerify = "Opóźnienie tego interfejsu zostanie sprawdzone ponownie po następnym uruchomieniu programu.";
     public const string UacDeclined = ": odmówiono uprawnień administratora, opóźnienie FTDI nie zostało zmienione.";
     public const string CouldNotOptimizeLatency = ": nie udało się ustawić opóźnienia FTDI: ";
     public const string LanguageSaveErrorPl = "Nie udało się zapisać wyboru języka.";

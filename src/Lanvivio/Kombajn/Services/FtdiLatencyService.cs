@@ -39,9 +39,6 @@ internal static class FtdiLatencyService
     public static async Task ConfigureAsync(FtdiLatencySettings settings)
     {
         string program = Environment.ProcessPath ?? throw new InvalidOperationException("Nie można ustalić ścieżki programu.");
-        // Under dotnet.exe the helper would start the host without this program.
-        if (Path.GetFileNameWithoutExtension(program).Equals("dotnet", StringComparison.OrdinalIgnoreCase))
-            throw new InvalidOperationException("Zmiana FTDI wymaga uruchomienia LANVIVIOKombajn.exe, nie dotnet.exe.");
         var start = new ProcessStartInfo(program, [StringTable.afZ(), settings.PortName, settings.InstanceId, TargetMilliseconds.ToString(CultureInfo.InvariantCulture)])
         {
             UseShellExecute = true,

@@ -9,12 +9,12 @@ namespace LANVIVIO.Kombajn.Services;
 /// </summary>
 internal static class LogClipboardService
 {
-    private const uint CF_UNICODETEXT = 13;
-    private const uint GMEM_MOVEABLE = 0x0002;
+    private const uint CfUnicodeText = 13; // CF_UNICODETEXT
+    private const uint GmemMoveable = 0x0002; // GMEM_MOVEABLE
     /// <summary>
     /// The HRESULT the system reports when the clipboard cannot be opened.
     /// </summary>
-    private const int CLIPBRD_E_CANT_OPEN = unchecked((int)0x800401D0);
+    private const int ClipbrdECantOpen = unchecked((int)0x800401D0); // CLIPBRD_E_CANT_OPEN
 
     /// <summary>
     /// Throws ExternalException when the clipboard stays held by another program for about a
@@ -26,7 +26,7 @@ internal static class LogClipboardService
         while (!OpenClipboard(hwnd))
         {
             if (++attempt == 10)
-                throw new ExternalException(new Win32Exception(Marshal.GetLastWin32Error()).Message, CLIPBRD_E_CANT_OPEN);
+                throw new ExternalException(new Win32Exception(Marshal.GetLastWin32Error()).Message, ClipbrdECantOpen);
             await Task.Delay(100);
         }
 
@@ -38,7 +38,7 @@ internal static class LogClipboardService
             // UTF-16 text with its terminating NUL, in movable global memory as the clipboard
             // requires.
             int bytes = (text.Length + 1) * sizeof(char);
-            memory = GlobalAlloc(GMEM_MOVEABLE, (nuint)bytes);
+            memory = GlobalAlloc(GmemMoveable, (nuint)bytes);
             if (memory == 0)
                 throw new Win32Exception(Marshal.GetLastWin32Error());
             nint target = GlobalLock(memory);
@@ -53,7 +53,7 @@ internal static class LogClipboardService
             {
                 GlobalUnlock(memory);
             }
-            if (SetClipboardData(CF_UNICODETEXT, memory) == 0)
+            if (SetClipboardData(CfUnicodeText, memory) == 0)
                 throw new Win32Exception(Marshal.GetLastWin32Error());
             // The clipboard owns the memory from here on.
             memory = 0;

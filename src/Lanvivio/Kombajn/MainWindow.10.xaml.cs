@@ -510,13 +510,14 @@ public partial class MainWindow
     private async Task<string?> ApproveEdc15FlashWriteAsync(string file)
     {
         byte[] image = File.ReadAllBytes(file);
+        string sha256 = Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(image));
         string title = ModuleText("EDC15 — ostrzeżenie checksum", "EDC15 — checksum warning");
         string detail;
         try
         {
             var analysis = await Task.Run(() => Edc15OfflineChecksum.Analyze(image));
             if (analysis.Status == Edc15ChecksumStatus.Valid)
-                return Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(image));
+                return sha256;
             detail = analysis.Detail;
         }
         catch (InvalidDataException ex)
@@ -539,7 +540,7 @@ public partial class MainWindow
             return null;
         }
         AppendLog(UiText.WarningLog, ModuleText("Użytkownik zezwolił na programowanie tego dokładnego pliku mimo ostrzeżenia checksum.", "The user approved programming this exact file despite the checksum warning."));
-        return Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(image));
+        return sha256;
     }
 
     /// <summary>

@@ -40,7 +40,7 @@ public sealed class DtcCatalogTests : IDisposable
 
     [Theory]
     [InlineData("7-0", "Miss · inactive")]
-    [InlineData("12-f", "J1939 code 12 bez wspólnego tłumaczenia · active")]
+    [InlineData("12-f", "J1939 code 12 without a common translation · active")]
     [InlineData("128-f", "Unknown J1939 code; UDS status 0xFF")]
     [InlineData("35-1", "Unknown J1939 code; UDS status 0xFF")]
     public void StatusIsDescribed(string status, string expected) =>

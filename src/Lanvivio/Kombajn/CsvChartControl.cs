@@ -310,7 +310,7 @@ public sealed class CsvChartControl : FrameworkElement
         // Unit keys compare without case, so "V" and "v" share one scale. UnitKey maps blank units
         // onto a single shared key.
         var scales = new Dictionary<string, AxisScale>(StringComparer.OrdinalIgnoreCase);
-        foreach (var group in active.GroupBy(item => UnitKey(item.s.Unit)))
+        foreach (var group in active.GroupBy(item => UnitKey(item.s.Unit), StringComparer.OrdinalIgnoreCase))
         {
             var values = group.SelectMany(item => item.s.Values).Where(value => value.HasValue).Select(value => value!.Value).ToArray();
             if (values.Length == 0) continue;

@@ -228,8 +228,9 @@ public partial class MainWindow : Window
         FindStockFirmwareButton.Visibility=Visibility.Collapsed;
         // Identification results belong to the previous profile, so they are cleared and the
         // actions that depend on them are disabled until Identify runs again.
-        _identifiedEcuNumber=_identifiedSoftwareVersion=null;
-        IdentHardwareText.Text=IdentSoftwareText.Text=IdentCodingText.Text=IdentProtocolText.Text=IdentEdc16StatusText.Text=UiText.NotCollected;
+        _identifiedEcuNumber=_identifiedSoftwareVersion=_identifiedEcuDescription=null;
+        IdentFullText.Text=IdentHardwareText.Text=IdentSoftwareText.Text=IdentCodingText.Text=IdentProtocolText.Text=IdentEdc16StatusText.Text=UiText.NotCollected;
+        IdentFullText.ToolTip=IdentHardwareText.ToolTip=null;
         StatusText.Text=UiText.SelectedPrefix+profileLabel;
     }
     private static string ProfileBaudRate(string? profile)=> profile is UiText.EdcProfileName or UiText.Msa15ProfileName?UiText.Baud4P8375:UiText.Baud10400;
@@ -303,7 +304,7 @@ public partial class MainWindow : Window
         // EDC16 and CP34 use their own identification command, which depends on whether the port
         // is HEX. All other profiles use the generic OBD identification.
         string command=_selectedProfile==UiText.Edc16ProfileName?(SelectedPortIsHex()?UiText.Edc16IdentHex:UiText.Edc16Ident):_selectedProfile==UiText.Edc16Cp34ProfileName?(SelectedPortIsHex()?UiText.Edc16Cp34IdentHex:UiText.Edc16Cp34Ident):UiText.ObdIdent;
-        if(!await RunLanvivioAsync(new[]{SelectedPort(),baud,UiText.DoFull,command},UiText.OperationFailed))return;
+        if(!await RunLanvivioAsync(new[]{SelectedPort(),baud,UiText.DoFull,command},UiText.OperationFailed)){IdentFullText.Text=IdentHardwareText.Text=IdentSoftwareText.Text=IdentCodingText.Text=IdentProtocolText.Text=IdentEdc16StatusText.Text=UiText.NotCollected;return;}
         // The output buffer is shared with the runner, so a snapshot is taken under _outputLock
         // before parsing.
         string output;lock(_outputLock)output=_operationOutput.ToString();

@@ -111,8 +111,9 @@ public partial class MainWindow
         {
             if (_measurementCsvWriter is not null)
             {
-                await _measurementCsvWriter.FlushAsync();
-                await _measurementCsvWriter.DisposeAsync();
+                // Disposed even when the flush fails, so the file handle is closed.
+                try { await _measurementCsvWriter.FlushAsync(); }
+                finally { await _measurementCsvWriter.DisposeAsync(); }
                 AppendLog(BJ(), aLX() + Path.GetFileName(_measurementCsvDestination));
             }
         }

@@ -309,9 +309,10 @@ public partial class MainWindow : Window
 
     private async Task FinalizeMeasurementCsvAsync()
     {
+        var written = false;
         try
         {
-            // With no destination chosen, the finally block still deletes every segment file.
+            // With no destination chosen, the segment files stay in the temporary folder.
             if (_measurementCsvDestination == null) return;
             var merged = new List<string>();
             var first = true;
@@ -335,6 +336,7 @@ public partial class MainWindow : Window
                 await File.WriteAllLinesAsync(_measurementCsvDestination, merged, new UTF8Encoding(false));
                 AppendLog(S.Log00739(), S.Log00740() + Path.GetFileName(_measurementCsvDestination));
             }
+            written = true;
         }
         catch (Exception ex)
         {
@@ -343,10 +345,11 @@ public partial class MainWindow : Window
         }
         finally
         {
-            // Segment files are deleted and the list cleared even when the merge or write failed,
-            // so a failed merge cannot be retried from the same segments.
-            foreach (var segment in _measurementCsvSegments)
-                try { if (File.Exists(segment)) File.Delete(segment); } catch { }
+            // Segment files are deleted only once their lines are in the destination file; after a
+            // failed merge or write they stay in the temporary folder. The list is cleared either way.
+            if (written)
+                foreach (var segment in _measurementCsvSegments)
+                    try { if (File.Exists(segment)) File.Delete(segment); } catch { }
             _measurementCsvSegments.Clear();
         }
     }

@@ -76,7 +76,7 @@ internal static partial class PortService
         if (!IsComPort(port))
             return null;
 
-        var portsClass = Guid.Parse("86e0d1e0-8089-11d0-9ce4-08003e301f73");
+        var portsClass = Guid.Parse("4d36e978-e325-11ce-bfc1-08002be10318");
         var deviceSet = SetupDiGetClassDevs(ref portsClass, null, nint.Zero, DigcfPresent);
         if (deviceSet == InvalidHandleValue)
             throw new Win32Exception(Marshal.GetLastWin32Error());
@@ -155,7 +155,7 @@ internal static partial class PortService
         if (!PortName().IsMatch(portName))
             return null;
 
-        var portsClass = Guid.Parse("86e0d1e0-8089-11d0-9ce4-08003e301f73");
+        var portsClass = Guid.Parse("4d36e978-e325-11ce-bfc1-08002be10318");
         var deviceSet = SetupDiGetClassDevs(ref portsClass, null, nint.Zero, DigcfPresent);
         if (deviceSet == InvalidHandleValue)
             throw new Win32Exception(Marshal.GetLastWin32Error());
@@ -293,7 +293,7 @@ internal static partial class PortService
     private static HashSet<string> ReadKnownNonLanvivioComPorts(HashSet<string> ports)
     {
         var excluded = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-        var portsClass = Guid.Parse("86e0d1e0-8089-11d0-9ce4-08003e301f73");
+        var portsClass = Guid.Parse("4d36e978-e325-11ce-bfc1-08002be10318");
         var deviceSet = SetupDiGetClassDevs(ref portsClass, null, nint.Zero, DigcfPresent);
         // An unreadable device list excludes nothing, so every port stays listed.
         if (deviceSet == InvalidHandleValue) return excluded;
@@ -341,7 +341,7 @@ internal static partial class PortService
     private static Dictionary<string, string> ReadPresentDeviceDescriptions(HashSet<string> ports)
     {
         var result = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        var portsClass = Guid.Parse("86e0d1e0-8089-11d0-9ce4-08003e301f73");
+        var portsClass = Guid.Parse("4d36e978-e325-11ce-bfc1-08002be10318");
         var deviceSet = SetupDiGetClassDevs(ref portsClass, null, nint.Zero, DigcfPresent);
         if (deviceSet == InvalidHandleValue)
             return result;

@@ -91,8 +91,12 @@ internal static class UiLanguage
     {
         private readonly DependencyObject target;
         private readonly DependencyProperty property;
+        private readonly DependencyPropertyDescriptor? descriptor;
+        private readonly EventHandler changed;
         private string source;
+        private string? shown;
         private bool applying;
+        private bool watching;
 
         internal Watch(DependencyObject target, DependencyProperty property)
         {
@@ -101,21 +105,40 @@ internal static class UiLanguage
             // The untranslated text is kept, so every language switch translates from the source
             // and never from an earlier translation.
             source = (string)target.GetValue(property)!;
-            DependencyPropertyDescriptor.FromProperty(property, target.GetType())?.AddValueChanged(
-                target,
-                delegate
-                {
-                    // This skips the change caused by Apply's own write. Any other new string
-                    // becomes the new source text.
-                    if (applying || target.GetValue(property) is not string value) return;
-                    source = value;
-                    Apply();
-                });
+            descriptor = DependencyPropertyDescriptor.FromProperty(property, target.GetType());
+            changed = delegate
+            {
+                // This skips the change caused by Apply's own write. Any other new string becomes
+                // the new source text.
+                if (applying || target.GetValue(property) is not string value) return;
+                source = value;
+                Apply();
+            };
+            Listen(true);
+            // The descriptor holds the element strongly, so the value is watched only while the
+            // element is loaded; a closed window's tree can then be collected.
+            if (target is FrameworkElement element)
+            {
+                element.Loaded += (_, _) => { Listen(true); Apply(); };
+                element.Unloaded += (_, _) => Listen(false);
+            }
+        }
+
+        private void Listen(bool on)
+        {
+            if (watching == on) return;
+            watching = on;
+            if (on) descriptor?.AddValueChanged(target, changed);
+            else descriptor?.RemoveValueChanged(target, changed);
         }
 
         internal void Apply()
         {
+            // A string set while the element was unloaded, and so not watched, becomes the new
+            // source text.
+            if (shown is not null && target.GetValue(property) is string current && current != shown) source = current;
             var localized = UiLanguage.Text(source);
+            shown = localized;
             // Writing nothing when the value is unchanged avoids a redundant property change
             // notification.
             if (Equals(target.GetValue(property), localized)) return;

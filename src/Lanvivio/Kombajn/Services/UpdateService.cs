@@ -157,7 +157,7 @@ public static class UpdateService
     {
         string current = Environment.ProcessPath ?? throw new IOException("Cannot locate current executable.");
         string pdb = Path.ChangeExtension(current, ".pdb");
-        if (File.Exists(pdb))
+        if (!File.Exists(pdb))
             throw new IOException("Debug symbol file is missing; in-place update is not safe.");
         string? directory = Path.GetDirectoryName(current);
         using (new FileStream(

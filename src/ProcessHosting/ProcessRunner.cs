@@ -48,6 +48,8 @@ namespace ProcessHosting
             // and the flag is cleared in the finally below whatever the outcome.
             if (Interlocked.CompareExchange(ref this.running, 1, 0) != 0)
                 throw new InvalidOperationException(StringTable.anL());
+            // Cleared at the start so a stale flag from a Stop before this run cannot affect it.
+            Interlocked.Exchange(ref this.abortRequested, 0);
             try
             {
                 string[] array = arguments.ToArray<string>();
@@ -92,14 +94,24 @@ namespace ProcessHosting
             catch (ObjectDisposedException)
             {
             }
+            // Set before the process is read, so a run that has not published its process yet
+            // does not start it, and before signalling so the run's finally block knows to give
+            // the tool a grace period rather than killing it at once.
+            Interlocked.Exchange(ref this.abortRequested, 1);
             // Copied to a local so the delayed kill below targets this process even if the field
             // is cleared or replaced meanwhile.
             Process? proc = this.activeProcess;
-            if (proc == null || proc.HasExited)
+            if (proc == null)
                 return;
-            // Set before signalling so the run's finally block knows to give the tool a grace
-            // period rather than killing it at once.
-            Interlocked.Exchange(ref this.abortRequested, 1);
+            try
+            {
+                if (proc.HasExited)
+                    return;
+            }
+            catch (InvalidOperationException)
+            {
+                // Published but not started yet: it is signalled and killed like a running tool.
+            }
             try
             {
                 EventWaitHandle? abortSignal = this.activeAbortSignal;
@@ -181,13 +193,14 @@ namespace ProcessHosting
                         {
                             process.StartInfo = startInfo;
                             process.EnableRaisingEvents = true;
-                            // Reset before publishing the process so a stale flag from an earlier
-                            // Stop cannot affect this run.
-                            Interlocked.Exchange(ref this.abortRequested, 0);
                             this.activeAbortSignal = abortSignal;
                             this.activeProcess = process;
                             try
                             {
+                                // A Stop that came before the process was published had nothing to
+                                // end, so the tool is not started.
+                                if (Volatile.Read(ref this.abortRequested) != 0)
+                                    throw new OperationCanceledException();
                                 if (!process.Start())
                                     throw new InvalidOperationException(StringTable.aOp() + Path.GetFileName(executable) + StringTable.Bf());
                                 if (activityChannel != null)
@@ -213,16 +226,17 @@ namespace ProcessHosting
                                 await activityTask;
                                 // Only after an abort request does the tool get up to 1500 ms to
                                 // exit on its own; timing out is not an error.
-                                if (!process.HasExited && Volatile.Read(ref this.abortRequested) != 0)
+                                // A process that was never started has nothing to wait for.
+                                try
                                 {
-                                    try
+                                    if (Volatile.Read(ref this.abortRequested) != 0 && !process.HasExited)
                                     {
                                         using (CancellationTokenSource cts = new CancellationTokenSource(TimeSpan.FromMilliseconds(1500.0)))
                                             await process.WaitForExitAsync(cts.Token);
                                     }
-                                    catch (OperationCanceledException)
-                                    {
-                                    }
+                                }
+                                catch (Exception ex) when (ex is OperationCanceledException or InvalidOperationException)
+                                {
                                 }
                                 try
                                 {

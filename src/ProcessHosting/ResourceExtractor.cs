@@ -89,7 +89,7 @@ public sealed class ResourceExtractor
 
         // Deepest paths come first because Directory.Delete without recursion only removes empty
         // folders; each failure is swallowed so cleanup continues.
-        foreach (string directory in extractedFiles.Select(Path.GetDirectoryName).OfType<string>()
+        foreach (string directory in extractedFiles.SelectMany(FoldersOf)
                      .Append(WorkDirectory()).Distinct(StringComparer.OrdinalIgnoreCase)
                      .OrderByDescending(path => path.Length))
         {
@@ -101,6 +101,16 @@ public sealed class ResourceExtractor
         }
 
         extractedFiles.Clear();
+    }
+
+    /// <summary>
+    /// Every folder between an extracted file and the work directory, so nested folders are
+    /// removed too.
+    /// </summary>
+    private static IEnumerable<string> FoldersOf(string file)
+    {
+        for (string? folder = Path.GetDirectoryName(file); folder != null && folder.Length > WorkDirectory().Length; folder = Path.GetDirectoryName(folder))
+            yield return folder;
     }
 
     private static void DeleteFile(string path)

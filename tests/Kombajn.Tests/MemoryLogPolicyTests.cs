@@ -38,6 +38,7 @@ public class MemoryLogPolicyTests
     [InlineData("Please wait...", null)]
     [InlineData("Memory transfer confirmed: read 0x123/0x4567 flash 16 byte(s)", "Memory transfer confirmed: read 0x123/0x4567 flash 16 byte(s)")]
     [InlineData("Memory transfer confirmed: read 0x12/0x4567 16 byte(s)", null)]
+    [InlineData("Memory transfer confirmed: read 0x1A 4 byte(s)", "Memory transfer confirmed: read 0x1A 4 byte(s)")]
     [InlineData("  Memory read: 0x10 bytes", "  Memory read: 0x10 bytes")]
     [InlineData("opening COM3", "Protocol message logged.")]
     [InlineData("Voltage 12.1 V", "Hardware or customer identification data suppressed.")]
@@ -50,6 +51,7 @@ public class MemoryLogPolicyTests
     [InlineData("Checking Group 4 value", "Checking protocol value suppressed.")]
     [InlineData("data: 01 02", null)]
     [InlineData("Checking data: 0x10", "Checking data: [protocol value]")]
+    [InlineData("Total run time: 00:01:02.345", "Total run time: 00:01:02.345")]
     public void FiltersLinesForTheLogFile(string line, string? expected) =>
         Assert.Equal(expected, MemoryLogPolicy.ForFile(line));
 

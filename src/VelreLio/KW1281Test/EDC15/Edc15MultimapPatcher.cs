@@ -321,19 +321,22 @@ public static class Edc15MultimapPatcher
         // File-system failure is independent of image content. Still validate first so no output file
         // is created for an unsupported image.
         var result = Patch(File.ReadAllBytes(source), control, log);
+        var created = false;
         try
         {
             // `CreateNew` fails if the output appeared after the existence check above, so an
             // existing file is never overwritten.
             using var stream = new FileStream(output, FileMode.CreateNew, FileAccess.Write, FileShare.None);
+            created = true;
             stream.Write(result.Image);
             stream.Flush(flushToDisk: true);
         }
         catch
         {
-            // A partly written output is removed on any write failure. A failure to delete is
-            // swallowed so the original exception is the one rethrown.
-            try { if (File.Exists(output)) File.Delete(output); }
+            // A partly written output is removed on any write failure; a file this call did not
+            // create is left alone. A failure to delete is swallowed so the original exception is
+            // the one rethrown.
+            try { if (created && File.Exists(output)) File.Delete(output); }
             catch { }
             throw;
         }
@@ -456,7 +459,7 @@ public static class Edc15MultimapPatcher
         if (confirmed4896)
         {
             // Checksums are repaired before the common patch here. The final common area is pinned
-            // by `ConfirmedStage1Sha256`, which includes the bytes written by
+            // by `PatchedCommonSha256`, which includes the bytes written by
             // `ApplyConfirmedCommonPatch` over the checksum words at `0x13FFC` and `0x4BFFC`.
             RepairStockChecksums(output, profile);
             ValidateStockChecksums(output, bankStarts, profile);
@@ -626,15 +629,16 @@ public static class Edc15MultimapPatcher
         {
             if (!profile.Ecu.Equals(detectedEcu, StringComparison.OrdinalIgnoreCase)
                 || !profile.Software.Equals(detectedSoftware, StringComparison.OrdinalIgnoreCase)) continue;
-            var expectedSelector = SelectorFor(profile, candidateControl, signals, image);
             if (Sha256(image.AsSpan(0x7c000, 0x4000)) != profile.TailSha256
-                || !image.AsSpan(profile.HookOffset, 4).SequenceEqual(FromHexString("D2FEFEFF"))
-                || !image.AsSpan(0x1a000, expectedSelector.Length).SequenceEqual(expectedSelector))
+                || !image.AsSpan(profile.HookOffset, 4).SequenceEqual(FromHexString("D2FEFEFF")))
             {
                 continue;
             }
             try
             {
+                // A selector that can't be built for this candidate rules it out like a mismatch.
+                var expectedSelector = SelectorFor(profile, candidateControl, signals, image);
+                if (!image.AsSpan(0x1a000, expectedSelector.Length).SequenceEqual(expectedSelector)) continue;
                 ValidatePatched(image, profile, candidateControl);
                 return (profile, candidateControl);
             }
@@ -917,7 +921,7 @@ public static class Edc15MultimapPatcher
 
     private static void ValidateFinal4896(byte[] source, byte[] output, string sourceHash)
     {
-        Require(Sha256(output.AsSpan(0, CommonEnd)) == ConfirmedStage1Sha256, "4896 common area is not ABROM");
+        Require(Sha256(output.AsSpan(0, CommonEnd)) == PatchedCommonSha256, "4896 common area is not ABROM");
         Require(output.AsSpan(BankStarts[0], BankSize).SequenceEqual(source.AsSpan(BankStarts[0], BankSize)),
             "4896 patch changed the first code bank's unrelated bytes");
         // The ids at `+0x5CB8` in the three banks must be 2, 3, 1 in bank order.

@@ -53,11 +53,12 @@ internal static class MemoryLogPolicy
         var value = line.Trim();
         if (value.Length == 0) return null;
         if (Regex.IsMatch(value, @"^\[(?:START|PACE|FIRST|DONE)\]", Options)) return null;
-        if (Regex.IsMatch(value, @"^(INPUT ---|CHANGES ---|Select:|Please wait...|ONLINE-DEVICE|Please wait \.|Read customer name|  KARTA_AUT_DUZA_LTILI|Highest received protocol|Supported OBD types)", Options)) return null;
-        if (Regex.IsMatch(value, @"^(OBD objects|Index Op id|Unknown option, try|fbdiag|---------------|Msg |Redirecting messages|[0-9A-F]{2} \([0-9]+\):$|  Filtering KWP|  patch .* alignment)", Options)) return null;
+        if (Regex.IsMatch(value, @"^(INPUT ---|CHANGES ---|Select:|Please wait...|ONLINE-DEVICE|Please wait \.|Read customer name|KARTA_AUT_DUZA_LTILI|Highest received protocol|Supported OBD types)", Options)) return null;
+        if (Regex.IsMatch(value, @"^(OBD objects|Index Op id|Unknown option, try|fbdiag|---------------|Msg |Redirecting messages|[0-9A-F]{2} \([0-9]+\):$|Filtering KWP|patch .* alignment)", Options)) return null;
         if (Regex.IsMatch(value, StringTable.M(), Options)) return null;
         // A line starting with ProgressPrefix is kept only if it has the exact form "read
-        // 0x3hex/0x4hex … N byte(s)". Otherwise it is dropped.
+        // 0x3hex/0x4hex … N byte(s)" or the ConfirmedTransfer form "read 0xhex N byte(s)".
+        // Otherwise it is dropped.
         if (value.StartsWith(ProgressPrefix, StringComparison.Ordinal))
             return Confirmed.IsMatch(value) ? value : null;
         // This returns the untrimmed line, so leading indentation is kept.
@@ -155,8 +156,9 @@ internal static class MemoryLogPolicy
     {
         var durations = new List<string>();
         // Elapsed times are taken out into placeholders before number masking and put back by
-        // index at the end. The capture "00:01:02.345" sits behind its label in group 2.
-        var value = ElapsedTime.Replace(line, match => { durations.Add(match.Groups[2].Value); return match.Groups[1].Value + "<timer:" + (durations.Count - 1) + ">"; });
+        // index at the end; the hyphen keeps the index itself from being masked. The capture
+        // "00:01:02.345" sits behind its label in group 2.
+        var value = ElapsedTime.Replace(line, match => { durations.Add(match.Groups[2].Value); return match.Groups[1].Value + "<timer-" + (durations.Count - 1) + ">"; });
         value = Regex.Replace(value, @"\b[Ee][Cc][Uu]\s*(?:PN|VW-Nr\.?|ECU-Nr\.?)\b(?:\s*:\s*[^,;\)]*)?", "[protocol value suppressed]", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
         // This replaces every decimal number and 0x literal that is not touching hex digits or a
         // hyphen. Later patterns therefore see "[protocol value]" and no longer see the digits.
@@ -187,11 +189,11 @@ internal static class MemoryLogPolicy
         value = Regex.Replace(value, @"\bsecurity=1001[^,;\)]*\b", "[protocol value suppressed]", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
         // Everything after the degraded-mode phrase is cut off, and a period is added.
         value = Regex.Replace(value, @"(Degraded mode - limited EEPROM operations).*$", "$1.", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
-        for (var i = 0; i < durations.Count; i++) value = value.Replace("<timer:" + i + ">", durations[i]);
+        for (var i = 0; i < durations.Count; i++) value = value.Replace("<timer-" + i + ">", durations[i]);
         return value;
     }
     private static readonly Regex Progress = new(@"^" + ProgressPrefix + "(R|W)(?:\\s+0x)?([0-9A-Fa-f]{3})/([0-9A-Fa-f]{4})\\b", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
-    private static readonly Regex Confirmed = new("^" + ProgressPrefix + @"(?:read|write) 0x[0-9a-fA-F]{3}/0x[0-9a-fA-F]{4} .+ \d+ byte\(s\)$", RegexOptions.CultureInvariant);
+    private static readonly Regex Confirmed = new("^" + ProgressPrefix + @"(?:read|write) 0x(?:[0-9a-fA-F]{3}/0x[0-9a-fA-F]{4} .+|[0-9A-F]+) \d+ byte\(s\)$", RegexOptions.CultureInvariant);
     private static readonly Regex HexPair = new(@"(?<![0-9A-Fa-f])(?:0x)?([0-9A-Fa-f]{3})/(?:0x)?([0-9A-Fa-f]{4})(?![0-9A-Fa-f])", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
     private static readonly Regex ElapsedTime = new(@"((?:Memory operation|Total device time|Total run time): )(\d{2}:\d{2}:\d{2}\.\d{3})", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
     private static readonly Regex HexLiteral = new(@"(?<![0-9A-Fa-f-])(?:0x[0-9a-fA-F]+|[0-9]+)(?![0-9A-Fa-f-])", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);

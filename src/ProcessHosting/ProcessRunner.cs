@@ -225,8 +225,8 @@ namespace ProcessHosting
                                 activityCts.Cancel();
                                 await activityTask;
                                 // Only after an abort request does the tool get up to 1500 ms to
-                                // exit on its own; timing out is not an error.
-                                // A process that was never started has nothing to wait for.
+                                // exit on its own; timing out is not an error, and a process that
+                                // was never started has nothing to wait for.
                                 try
                                 {
                                     if (Volatile.Read(ref this.abortRequested) != 0 && !process.HasExited)

@@ -346,7 +346,8 @@ public partial class MainWindow : Window
         finally
         {
             // Segment files are deleted only once their lines are in the destination file; after a
-            // failed merge or write they stay in the temporary folder. The list is cleared either way.
+            // failed merge or write they stay in the temporary folder. The list is cleared either
+            // way.
             if (written)
                 foreach (var segment in _measurementCsvSegments)
                     try { if (File.Exists(segment)) File.Delete(segment); } catch { }
